@@ -1,0 +1,17 @@
+using Raso01Skno;
+
+namespace Raso01SknoService.Commands.GetCommands {
+    /// <summary>
+    /// Reads the one-station flag, which SaveJournaIncludedParametersCommnd writes.
+    /// </summary>
+    public class GetStatinStateCommand : Raso01ManagerCommand {
+        public GetStatinStateCommand(Raso01Skno.Raso01Manager manager) : base(manager) {
+        }
+
+        public bool Result { get; private set; }
+
+        protected override void Work() {
+            Result = Manager.IsOneStation;
+        }
+    }
+}

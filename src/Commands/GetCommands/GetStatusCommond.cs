@@ -1,0 +1,21 @@
+using Raso01Skno;
+using Raso01Skno.Enums;
+
+namespace Raso01SknoService.Commands.GetCommands {
+    /// <summary>
+    /// Reads the fiscal part of the device status.
+    /// </summary>
+    public class GetStatusCommond : Raso01ManagerCommand {
+        public GetStatusCommond(Raso01Skno.Raso01Manager manager) : base(manager) {
+        }
+
+        /// <summary>
+        /// Result holds the default enum value until Work runs.
+        /// </summary>
+        public StatusFiscal Result { get; private set; }
+
+        protected override void Work() {
+            Result = Manager.Status.StatusFiscal;
+        }
+    }
+}

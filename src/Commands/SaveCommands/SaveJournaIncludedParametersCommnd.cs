@@ -1,0 +1,18 @@
+using Raso01Skno;
+
+namespace Raso01SknoService.Commands.SaveCommands {
+    /// <summary>
+    /// Writes the one-station flag to the device. The getter counterpart is GetStatinStateCommand.
+    /// </summary>
+    public class SaveJournaIncludedParametersCommnd : Raso01ManagerCommand {
+        private readonly bool _value;
+
+        public SaveJournaIncludedParametersCommnd(Raso01Skno.Raso01Manager manager, bool value) : base(manager) {
+            _value = value;
+        }
+
+        protected override void Work() { 
+            Manager.IsOneStation = _value;
+        }
+    }
+}

@@ -1,0 +1,131 @@
+using System;
+using Raso01SknoService.Auxiliary;
+using Raso01SknoService.Commands;
+using Raso01SknoService.Controllers.Interfaces;
+using Raso01SknoService.Views;
+using Raso01SknoService.Views.Interfaces;
+using Raso01Skno;
+
+namespace Raso01SknoService.Controllers
+{
+    /// <summary>
+    /// Report screen. Each button opens its own device session through a command, and failures only
+    /// show the message.
+    /// </summary>
+    public class ReportController : AbstractController, IRepotController
+    {
+        private readonly Raso01Manager _manager;
+        private string _password;
+
+        public ReportController(IReportView view, Raso01Manager manager) : base(view)
+        {
+            _manager = manager;
+            _password = "";
+            IsAutorizate = false;
+
+        }
+
+        /// <summary>
+        /// The result has three states: null when the password dialog was cancelled (Password
+        /// null), false when the check threw, and otherwise the device's answer. IsAutorizate is
+        /// updated only on the last path.
+        /// </summary>
+        public bool? ValidatePassword()
+        {
+            bool? result = null;
+            var ShowPassword = new PasswordView();
+            ShowPassword.ShowDialog();
+            _password = ShowPassword.Password;
+            if (ShowPassword.Password == null)
+                return result;
+            var chekPasswordCommand = new ChekPassword(_manager, _password);
+                try
+                {
+                    chekPasswordCommand.Execute();
+                }
+                catch (Exception ex)
+                {
+                    ShowError(ex.Message);
+                    return false;
+                }
+                
+                result = chekPasswordCommand.Result;
+                // When the check throws, IsAutorizate keeps its earlier value.
+                IsAutorizate = chekPasswordCommand.Result; 
+            return result;
+        }
+
+        public bool IsAutorizate { get; set; }
+        public override void InitControllersEvents()
+        {
+            base.InitControllersEvents();
+            var reportView = View as IReportView;
+            if (reportView != null)
+            {
+                // The range can be given by date-time or by report number. Each overload picks the
+                // matching command constructor.
+                reportView.DetailFiscalRZeportDateTimeClick += ((from, to) =>
+                {
+                    try
+                    {
+                        var command = new DetailFiscalRZeportCommand(from, to, _manager);
+                        command.Execute();
+                    }
+                    catch (Exception ex) { ShowError(ex.Message); }
+                });
+                reportView.DetailFiscalRZeportIntClick += ((from, to) =>
+                {
+                    try
+                    {
+                        var command = new DetailFiscalRZeportCommand(from, to, _manager);
+                        command.Execute();
+                    }
+                    catch (Exception ex) { ShowError(ex.Message); }
+                });
+                reportView.TotalFiscalZReportDateTimeClick += ((from, to) =>
+                {
+                    try
+                    {
+                        var command = new PrintTotalFiscalZReportCommand(from, to, _manager);
+                        command.Execute();
+                    }
+                    catch (Exception ex) { ShowError(ex.Message); }
+                });
+                reportView.TotalFiscalZReportIntClick += ((from, to) =>
+                {
+                    try
+                    {
+                        var command = new PrintTotalFiscalZReportCommand(from, to, _manager);
+                        command.Execute();
+                    }
+                    catch (Exception ex) { ShowError(ex.Message); }
+                });
+                reportView.PrintXReport += (o => PrintXReport());
+                reportView.PrintZReport += (o => PrintZReport());
+            }
+        }
+
+        /// <summary>
+        /// A Z report closes the shift on the device. It has no confirmation step here.
+        /// </summary>
+        private void PrintZReport()
+        {
+            try
+            {
+                var printZReport = new PrintZReportCommand(_manager);
+                printZReport.Execute();
+            }
+            catch (Exception ex) { ShowError(ex.Message); }
+        }
+
+        private void PrintXReport()
+        {
+            try
+            {
+                var printXReport = new PrintXReportCommand(_manager);
+                printXReport.Execute();
+            }
+            catch (Exception ex) { ShowError(ex.Message); }
+        }
+    }
+}

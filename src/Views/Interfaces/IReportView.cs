@@ -1,0 +1,24 @@
+using System;
+using Raso01SknoService.Auxiliary;
+
+
+namespace Raso01SknoService.Views.Interfaces
+{
+    /// <summary>
+    /// Fiscal report requests come by number range or by date range; X and Z printing use their own
+    /// events.
+    /// </summary>
+    public interface IReportView:IView
+    {
+        event IntDelegate TotalFiscalZReportIntClick;
+
+        event DateTimeDelegate TotalFiscalZReportDateTimeClick;
+
+        event IntDelegate DetailFiscalRZeportIntClick;
+
+        event DateTimeDelegate DetailFiscalRZeportDateTimeClick;
+
+        event Action<object> PrintXReport;
+        event Action<object> PrintZReport;
+    }
+}
