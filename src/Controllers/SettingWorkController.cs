@@ -43,7 +43,7 @@ namespace Raso01SknoService.Controllers
                 catch (Exception ex) { ShowError(ex.Message); return false; }
                 // Journal mode counts as on when the Journal flag is present in the device's other
                 // parameters.
-                return getOthersParametersCommnd.Result.ContainsValue(StatusFiscal.Journal);
+                return getOthersParametersCommnd.Result.ContainsValue(OthersParameters.Journal);
             }
         }
         /// <summary>
