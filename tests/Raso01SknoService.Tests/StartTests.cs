@@ -14,20 +14,11 @@ namespace Raso01SknoService.Tests
     /// <summary>
     /// The program from its start: connection settings, then the menu and what its keys do.
     /// </summary>
-    public class StartTests : IDisposable
+    public class StartTests : RegisterTest
     {
-        private readonly TextWriter _console = Console.Out;
-        private readonly StringWriter _printed = new StringWriter();
-
         public StartTests()
         {
-            Console.SetOut(_printed);
             new SettingManager().SaveSetting(new SettingModel {PortName = "COM1", BaudRate = 9600});
-        }
-
-        public void Dispose()
-        {
-            Console.SetOut(_console);
         }
 
         private static void StartProgram(params Action<Form>[] steps)
@@ -115,7 +106,7 @@ namespace Raso01SknoService.Tests
                 question => Ui.Click(question, "Cancel"),
                 menu =>
                 {
-                    Assert.Equal("", _printed.ToString());
+                    Assert.Equal("", Printed.ToString());
                     Ui.Key(menu, Keys.E);
                 },
                 question => Ui.Click(question, "OK"),
@@ -123,7 +114,7 @@ namespace Raso01SknoService.Tests
                 question => Ui.Click(question, "OK"),
                 menu => Ui.Key(menu, Keys.C));
             Assert.Equal(new[] {"Последняя операция отменена", "Сброс ОЗУ"},
-                _printed.ToString().Split(new[] {Environment.NewLine}, StringSplitOptions.RemoveEmptyEntries));
+                Printed.ToString().Split(new[] {Environment.NewLine}, StringSplitOptions.RemoveEmptyEntries));
         }
     }
 }

@@ -73,9 +73,14 @@ namespace Raso01SknoService.Tests
             return form.Controls.OfType<T>().ElementAt(index);
         }
 
+        public static T Find<T>(Form form, string text) where T : Control
+        {
+            return form.Controls.OfType<T>().Single(control => control.Text == text);
+        }
+
         public static void Click(Form form, string text)
         {
-            form.Controls.OfType<Button>().Single(b => b.Text == text).PerformClick();
+            Find<Button>(form, text).PerformClick();
         }
 
         public static string Status(Form form)
