@@ -64,10 +64,10 @@ namespace Raso01SknoService.Views
             toDateField = AddField("по", new DateTimePicker {Format = DateTimePickerFormat.Short}, 200, 84, 30, 100);
             reportButtons = new[]
             {
-                AddButton("Итоговый", 12, 42, 155, () => TotalFiscalZReportIntClick?.Invoke((int) fromNumberField.Value, (int) toNumberField.Value)),
-                AddButton("Детальный", 175, 42, 155, () => DetailFiscalRZeportIntClick?.Invoke((int) fromNumberField.Value, (int) toNumberField.Value)),
-                AddButton("Итоговый", 12, 114, 155, () => TotalFiscalZReportDateTimeClick?.Invoke(fromDateField.Value.Date, toDateField.Value.Date)),
-                AddButton("Детальный", 175, 114, 155, () => DetailFiscalRZeportDateTimeClick?.Invoke(fromDateField.Value.Date, toDateField.Value.Date)),
+                AddButton("Итоговый по номерам", 12, 42, 155, () => TotalFiscalZReportIntClick?.Invoke((int) fromNumberField.Value, (int) toNumberField.Value)),
+                AddButton("Детальный по номерам", 175, 42, 155, () => DetailFiscalRZeportIntClick?.Invoke((int) fromNumberField.Value, (int) toNumberField.Value)),
+                AddButton("Итоговый по датам", 12, 114, 155, () => TotalFiscalZReportDateTimeClick?.Invoke(fromDateField.Value.Date, toDateField.Value.Date)),
+                AddButton("Детальный по датам", 175, 114, 155, () => DetailFiscalRZeportDateTimeClick?.Invoke(fromDateField.Value.Date, toDateField.Value.Date)),
                 AddButton("X-отчёт", 12, 160, 155, () => PrintXReport?.Invoke(this)),
                 AddButton("Z-отчёт", 175, 160, 155, () => PrintZReport?.Invoke(this))
             };

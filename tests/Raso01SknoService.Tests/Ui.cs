@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
+using Raso01SknoService.Views;
 using Xunit;
 
 namespace Raso01SknoService.Tests
@@ -31,7 +32,8 @@ namespace Raso01SknoService.Tests
             var ticks = 0;
             poll.Tick += (sender, args) =>
             {
-                var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+                // The menu and the dialogs; a drop-down's own popup window is not one of them.
+                var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && (f.Modal || f is MainView));
                 // A step that leaves its window open would wait for ever.
                 if (++ticks > 400)
                     fail(new TimeoutException("Stuck at the window: " + last?.Text));
