@@ -111,14 +111,14 @@ namespace Raso01SknoService.Views
             modelField = AddField("Модель", new TextBox(), 12, 117, 150, 180);
             skkoRegNumberField = AddField("Рег. номер СККО", new TextBox(), 12, 144, 150, 180);
             sknoNumberField = AddField("Номер СКНО", new TextBox(), 12, 171, 150, 180);
-            fiscalizationButton = AddButton("Фискализировать", 350, 168, 140, () => FiscalizationClick?.Invoke(this));
+            fiscalizationButton = AddButton("Фискализировать", 448, 168, 140, () => FiscalizationClick?.Invoke(this));
             newPasswordField = AddField("Новый пароль", new TextBox {UseSystemPasswordChar = true}, 12, 210, 150, 180);
             repeatPasswordField = AddField("Повтор пароля", new TextBox {UseSystemPasswordChar = true}, 12, 237, 150, 180);
-            changePasswordButton = AddButton("Сменить пароль", 350, 234, 140, () => ChangePasswordClick?.Invoke(this));
+            changePasswordButton = AddButton("Сменить пароль", 448, 234, 140, () => ChangePasswordClick?.Invoke(this));
             fiscalizationButton.Enabled = false;
             changePasswordButton.Enabled = false;
-            CancelButton = AddButton("Закрыть", 350, 12, 140, () => CloseButtonClick?.Invoke(this));
-            Finish("Фискализация", 502, 294);
+            CancelButton = AddButton("Закрыть", 448, 12, 140, () => CloseButtonClick?.Invoke(this));
+            Finish("Фискализация", 600, 294);
         }
 
         void IView.Close()
