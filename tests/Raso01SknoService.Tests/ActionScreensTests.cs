@@ -58,14 +58,14 @@ namespace Raso01SknoService.Tests
         public void HeaderFile_IsWrittenAsNumberedLinesAndReadBack()
         {
             var path = Path.GetTempFileName();
-            new SaveHeaderToFileCommand(File.Create(path), new HeaderArgument {HeaderLine1 = "Магазин", FooterLine4 = "До свидания"})
+            new SaveHeaderToFileCommand(File.Create(path), new HeaderArgument {HeaderLine1 = "Тел. 222-33-11; 222-33-12", FooterLine4 = "До свидания"})
                 .Execute();
-            Assert.Equal(new[] {"1;Магазин", "2;", "3;", "4;", "5;", "6;", "7;", "8;", "9;", "10;До свидания"},
+            Assert.Equal(new[] {"1;Тел. 222-33-11; 222-33-12", "2;", "3;", "4;", "5;", "6;", "7;", "8;", "9;", "10;До свидания"},
                 File.ReadAllLines(path));
             var read = new ReadHeaderfromfileCommand(File.OpenRead(path));
             read.Execute();
             File.Delete(path);
-            Assert.Equal("Магазин", read.Result.HeaderLine1);
+            Assert.Equal("Тел. 222-33-11; 222-33-12", read.Result.HeaderLine1);
             Assert.Equal("", read.Result.HeaderLine6);
             Assert.Equal("До свидания", read.Result.FooterLine4);
         }

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Text.RegularExpressions;
 using Raso01SknoService.Auxiliary.Params;
 
 namespace Raso01SknoService.Commands.GetCommands {
@@ -31,36 +32,35 @@ namespace Raso01SknoService.Commands.GetCommands {
                     // so the file must list them in order 1 to 10.
                     string line;
                     if (((line = sr.ReadLine()) != null)) {
-                        // String.Replace removes every occurrence of the given text anywhere in
-                        // the line, not only the prefix at the start.
-                        Result.HeaderLine1 = line.Replace("1;", "");
+                        // Only the leading index is taken off; a line without it stays whole.
+                        Result.HeaderLine1 = Regex.Replace(line, "^1;", "");
                     }
                     if (((line = sr.ReadLine()) != null)) {
-                        Result.HeaderLine2 = line.Replace("2;", "");
+                        Result.HeaderLine2 = Regex.Replace(line, "^2;", "");
                     }
                     if (((line = sr.ReadLine()) != null)) {
-                        Result.HeaderLine3 = line.Replace("3;", "");
+                        Result.HeaderLine3 = Regex.Replace(line, "^3;", "");
                     }
                     if (((line = sr.ReadLine()) != null)) {
-                        Result.HeaderLine4 = line.Replace("4;", "");
+                        Result.HeaderLine4 = Regex.Replace(line, "^4;", "");
                     }
                     if (((line = sr.ReadLine()) != null)) {
-                        Result.HeaderLine5 = line.Replace("5;", "");
+                        Result.HeaderLine5 = Regex.Replace(line, "^5;", "");
                     }
                     if (((line = sr.ReadLine()) != null)) {
-                        Result.HeaderLine6 = line.Replace("6;", "");
+                        Result.HeaderLine6 = Regex.Replace(line, "^6;", "");
                     }
                     if (((line = sr.ReadLine()) != null)) {
-                        Result.FooterLine1 = line.Replace("7;", "");
+                        Result.FooterLine1 = Regex.Replace(line, "^7;", "");
                     }
                     if (((line = sr.ReadLine()) != null)) {
-                        Result.FooterLine2 = line.Replace("8;", "");
+                        Result.FooterLine2 = Regex.Replace(line, "^8;", "");
                     }
                     if (((line = sr.ReadLine()) != null)) {
-                        Result.FooterLine3 = line.Replace("9;", "");
+                        Result.FooterLine3 = Regex.Replace(line, "^9;", "");
                     }
                     if (((line = sr.ReadLine()) != null)) {
-                        Result.FooterLine4 = line.Replace("10;", "");
+                        Result.FooterLine4 = Regex.Replace(line, "^10;", "");
                     }
                 }
             }
