@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Raso01Skno.Enums;
 using Raso01SknoService.Auxiliary.Helpers;
@@ -113,6 +114,23 @@ namespace Raso01SknoService.Tests
                 AssertNumbers(screen, 1, 2, 3, 4, 5);
                 Ui.Click(screen, "Закрыть");
             });
+        }
+
+        [Fact]
+        public void PrinterParams_KeepASingleDigitTypedWhereTheFieldShowedAValueBefore()
+        {
+            // Typed through each field's own text box, as a keystroke changes it.
+            Action<Form, int, string> type = (screen, index, text) =>
+                Ui.Field<NumericUpDown>(screen, index).Controls.OfType<TextBox>().Single().Text = text;
+            Open(Factory.GetSettingPrinterParamsController(), screen =>
+            {
+                type(screen, 0, "3");
+                type(screen, 1, "48");
+                Assert.Equal(48, Ui.Field<NumericUpDown>(screen, 1).Value);
+                type(screen, 1, "7");
+                Ui.Click(screen, "ОК");
+            });
+            Assert.Equal(new byte[] {3, 7}, new[] {Manager.PrinterTextShift, Manager.EmptyLinesAfterReceipt});
         }
 
         [Fact]
