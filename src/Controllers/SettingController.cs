@@ -117,7 +117,8 @@ namespace Raso01SknoService.Controllers
         private void DriverOnShowPaperError(object sender, EventArgs eventArgs)
         {
             // Each alert runs its message loop on its own background thread so it does not hold up
-            // the caller or keep the process alive.
+            // the caller or keep the process alive. A repeated alert ends the one still running.
+            DriverOnEndShowPaperError(sender, eventArgs);
             _showPaperErrorThread = new Thread(StartShowPaperErrorMessage) {IsBackground = true};
             _showPaperErrorThread.Start();
         }
@@ -144,6 +145,7 @@ namespace Raso01SknoService.Controllers
 
         private void DriverOnShowSyn(object sender, EventArgs eventArgs)
         {
+            DriverOnEndShowSyn(sender, eventArgs);
             _showSynThread = new Thread(StartShowSynMessage) {IsBackground = true};
             _showSynThread.Start();
         }

@@ -1,7 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using Raso01Skno;
 using Raso01SknoService.Auxiliary;
 using Raso01SknoService.Auxiliary.Helpers;
 using Raso01SknoService.Auxiliary.Params;
@@ -74,6 +76,36 @@ namespace Raso01SknoService.Tests
                 Assert.Contains("Нет связи", Ui.Status(settings));
                 Ui.Click(settings, "Закрыть");
             });
+        }
+
+        [Fact]
+        public void Start_AlertRaisedTwiceStopsAtItsEnd()
+        {
+            var controller = new StandartdControllerFactory().GetSettingController();
+            Ui.Run(controller.ShowView, Connect);
+            Action<string> raise = name => ((EventHandler) typeof(Raso01Manager)
+                .GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(controller.Raso01Manager))(null, EventArgs.Empty);
+            Func<Form[]> alerts = () => Application.OpenForms.Cast<Form>().Where(form => form.Text == "Внимание").ToArray();
+            Action<double> wait = seconds =>
+            {
+                var until = DateTime.Now.AddSeconds(seconds);
+                while (DateTime.Now < until)
+                    Application.DoEvents();
+            };
+            foreach (var alert in new[] {"ShowPaperError", "ShowSyn"})
+            {
+                // The register raises the alert twice before its end.
+                raise(alert);
+                raise(alert);
+                wait(1);
+                raise("End" + alert);
+                // The user dismisses what is left: an alert still running would show again.
+                var dismissed = alerts();
+                foreach (var form in dismissed.Where(form => form.IsHandleCreated))
+                    form.BeginInvoke((Action) form.Close);
+                wait(1);
+                Assert.Empty(alerts().Except(dismissed));
+            }
         }
 
         [Fact]
