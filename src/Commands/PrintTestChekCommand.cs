@@ -8,9 +8,6 @@ namespace Raso01SknoService.Commands {
         public PrintTestChekCommand(Raso01Skno.Raso01Manager manager) : base(manager) {}
 
         protected override void Work() {
-            // The manager is asked to print the test receipt twice, so two receipts come out per
-            // execution.
-            Manager.PrintTestReceipt();
             Manager.PrintTestReceipt();
         }
     }

@@ -26,10 +26,15 @@ namespace Raso01SknoService.Commands
             {
                 // A connection that is already open is reused. It is still closed afterwards.
                 OpenManager(ConfigHelper.PortName, ConfigHelper.BaudRate, ConfigHelper.PrinterType);
-                // If Work throws, CloseManager is skipped and the port stays open. The next
-                // command then reuses that connection.
-                Work();
-                CloseManager();
+                // The port is closed also when Work throws.
+                try
+                {
+                    Work();
+                }
+                finally
+                {
+                    CloseManager();
+                }
             }
             else
             {

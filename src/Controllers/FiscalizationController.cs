@@ -114,7 +114,8 @@ namespace Raso01SknoService.Controllers
             passwordView.ShowDialog();
             // Stored even when null, which overwrites any previously accepted password.
             _password = passwordView.Password;
-            if (passwordView.Password != null)
+            passwordView.Dispose();
+            if (_password != null)
             {
                 var command = new ChekPassword(_manager, _password);
                 try

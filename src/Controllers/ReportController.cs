@@ -36,7 +36,8 @@ namespace Raso01SknoService.Controllers
             var ShowPassword = new PasswordView();
             ShowPassword.ShowDialog();
             _password = ShowPassword.Password;
-            if (ShowPassword.Password == null)
+            ShowPassword.Dispose();
+            if (_password == null)
                 return result;
             var chekPasswordCommand = new ChekPassword(_manager, _password);
                 try

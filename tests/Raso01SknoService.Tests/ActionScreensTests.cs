@@ -48,8 +48,8 @@ namespace Raso01SknoService.Tests
                 Ui.Click(screen, "Открыть смену");
                 Ui.Click(screen, "Закрыть");
             });
-            Assert.Equal(2, CountPrinted("ООО Ромашка"));
-            Assert.Equal(2, CountPrinted("Спасибо за покупку"));
+            Assert.Equal(1, CountPrinted("ООО Ромашка"));
+            Assert.Equal(1, CountPrinted("Спасибо за покупку"));
             Assert.Equal(1, CountPrinted("Чек аннулирован"));
             Assert.Equal(0, (int) (Manager.Status.StatusFiscal & StatusFiscal.Zreport));
         }
