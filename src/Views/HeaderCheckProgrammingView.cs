@@ -35,13 +35,8 @@ namespace Raso01SknoService.Views
             var h = _controller.HeaderArgument;
             if (h == null)
                 return;
-            var lines = new[]
-            {
-                h.HeaderLine1, h.HeaderLine2, h.HeaderLine3, h.HeaderLine4, h.HeaderLine5, h.HeaderLine6,
-                h.FooterLine1, h.FooterLine2, h.FooterLine3, h.FooterLine4
-            };
-            for (var i = 0; i < _lines.Length; i++)
-                _lines[i].Text = lines[i];
+            SetTexts(_lines, h.HeaderLine1, h.HeaderLine2, h.HeaderLine3, h.HeaderLine4, h.HeaderLine5, h.HeaderLine6,
+                h.FooterLine1, h.FooterLine2, h.FooterLine3, h.FooterLine4);
         }
 
         public HeaderArgument HeaderArgument => new HeaderArgument

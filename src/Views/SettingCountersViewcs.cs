@@ -56,12 +56,6 @@ namespace Raso01SknoService.Views
                 a.AddCounterName20);
         }
 
-        private static void SetTexts(TextBox[] fields, params string[] texts)
-        {
-            for (var i = 0; i < fields.Length; i++)
-                fields[i].Text = texts[i];
-        }
-
         public CountersArgument CountersArgument => new CountersArgument
         {
             TaraAmountName = taraAmountNameField.Text,
