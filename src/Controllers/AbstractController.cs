@@ -1,3 +1,4 @@
+using System;
 using Raso01SknoService.Controllers.Interfaces;
 using Raso01SknoService.Views.Interfaces;
 
@@ -22,6 +23,8 @@ namespace Raso01SknoService.Controllers
             InitControllersEvents();
             View.Initialize();
             View.ShowView();
+            // A window shown modally is not disposed when it closes, so it is released here.
+            (View as IDisposable)?.Dispose();
         }
 
         public virtual void InitControllersEvents()
