@@ -71,7 +71,7 @@ namespace Raso01SknoService.Controllers
 
         public bool IsFiscalization
         { get {
-            var command = new GetStatusCommond(_manager);
+            var command = new GetStatusCommand(_manager);
             try
             {
                 command.Execute();
@@ -187,7 +187,7 @@ namespace Raso01SknoService.Controllers
                 return;
             }
             // The previously validated password authorises the change.
-            var command = new ChangePasswordCommnd(_password, FiscView.GetNewPassword(), _manager);
+            var command = new ChangePasswordCommand(_password, FiscView.GetNewPassword(), _manager);
             try
             {
                 command.Execute();

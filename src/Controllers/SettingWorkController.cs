@@ -27,10 +27,10 @@ namespace Raso01SknoService.Controllers
         {
             get
             {
-                var getOperatingParametrCommnd = new GetOperatingParametrCommnd(_manager);
-                try { getOperatingParametrCommnd.Execute(); }
+                var getOperatingParameterCommand = new GetOperatingParameterCommand(_manager);
+                try { getOperatingParameterCommand.Execute(); }
                 catch (Exception ex) { ShowError(ex.Message); }
-                return getOperatingParametrCommnd.Result;
+                return getOperatingParameterCommand.Result;
             }
         }
 
@@ -38,12 +38,12 @@ namespace Raso01SknoService.Controllers
         {
             get
             {
-                var getOthersParametersCommnd = new GetOthersParametersCommnd(_manager); 
-                try { getOthersParametersCommnd.Execute(); }
+                var getOthersParametersCommand = new GetOthersParametersCommand(_manager); 
+                try { getOthersParametersCommand.Execute(); }
                 catch (Exception ex) { ShowError(ex.Message); return false; }
                 // Journal mode counts as on when the Journal flag is present in the device's other
                 // parameters.
-                return getOthersParametersCommnd.Result.ContainsValue(OthersParameters.Journal);
+                return getOthersParametersCommand.Result.ContainsValue(OthersParameters.Journal);
             }
         }
         /// <summary>
@@ -61,9 +61,9 @@ namespace Raso01SknoService.Controllers
                     ICommand saveOperatingParameterCommand = new SaveOperatingParameterCommand(_manager,
                         settingWorkView.OperatingParameter);
                     saveOperatingParameterCommand.Execute();
-                    ICommand saveJournaIncludedParametersCommnd = new SaveJournaIncludedParametersCommnd(_manager,
+                    ICommand saveJournalIncludedParametersCommand = new SaveJournalIncludedParametersCommand(_manager,
                         settingWorkView.JournalStateIsOn);
-                    saveJournaIncludedParametersCommnd.Execute();
+                    saveJournalIncludedParametersCommand.Execute();
                     sended = true;
                 }
             }

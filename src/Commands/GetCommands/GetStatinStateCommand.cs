@@ -2,7 +2,7 @@ using Raso01Skno;
 
 namespace Raso01SknoService.Commands.GetCommands {
     /// <summary>
-    /// Reads the one-station flag, which SaveJournaIncludedParametersCommnd writes.
+    /// Reads the one-station flag, which SaveJournalIncludedParametersCommand writes.
     /// </summary>
     public class GetStatinStateCommand : Raso01ManagerCommand {
         public GetStatinStateCommand(Raso01Skno.Raso01Manager manager) : base(manager) {

@@ -5,10 +5,10 @@ namespace Raso01SknoService.Commands.GetCommands {
     /// <summary>
     /// Reads the others-parameters flags from the device.
     /// </summary>
-    public class GetOthersParametersCommnd : Raso01ManagerCommand {
+    public class GetOthersParametersCommand : Raso01ManagerCommand {
         private OthersParameters _result;
 
-        public GetOthersParametersCommnd(Raso01Skno.Raso01Manager manager) : base(manager) {
+        public GetOthersParametersCommand(Raso01Skno.Raso01Manager manager) : base(manager) {
             // Result returns None until Work has run.
             _result = OthersParameters.None;
         }

@@ -5,10 +5,10 @@ namespace Raso01SknoService.Commands.GetCommands {
     /// <summary>
     /// Reads the operating parameter set from the device.
     /// </summary>
-    public class GetOperatingParametrCommnd : Raso01ManagerCommand {
+    public class GetOperatingParameterCommand : Raso01ManagerCommand {
         private OperatingParameter _result;
 
-        public GetOperatingParametrCommnd(Raso01Skno.Raso01Manager manager) : base(manager) {
+        public GetOperatingParameterCommand(Raso01Skno.Raso01Manager manager) : base(manager) {
             // Result returns None until Work has run.
             _result = OperatingParameter.None;
         }

@@ -5,8 +5,8 @@ namespace Raso01SknoService.Commands.GetCommands {
     /// <summary>
     /// Reads the fiscal part of the device status.
     /// </summary>
-    public class GetStatusCommond : Raso01ManagerCommand {
-        public GetStatusCommond(Raso01Skno.Raso01Manager manager) : base(manager) {
+    public class GetStatusCommand : Raso01ManagerCommand {
+        public GetStatusCommand(Raso01Skno.Raso01Manager manager) : base(manager) {
         }
 
         /// <summary>

@@ -2,12 +2,12 @@ using Raso01Skno;
 
 namespace Raso01SknoService.Commands
 {
-    public class ChangePasswordCommnd : Raso01ManagerCommand
+    public class ChangePasswordCommand : Raso01ManagerCommand
     {
         private readonly string _newPassword;
         private readonly string _password;
 
-        public ChangePasswordCommnd(string password, string newPassword, Raso01Manager manager) : base(manager)
+        public ChangePasswordCommand(string password, string newPassword, Raso01Manager manager) : base(manager)
         {
             _password = password;
             _newPassword = newPassword;

@@ -4,10 +4,10 @@ namespace Raso01SknoService.Commands.SaveCommands {
     /// <summary>
     /// Writes the one-station flag to the device. The getter counterpart is GetStatinStateCommand.
     /// </summary>
-    public class SaveJournaIncludedParametersCommnd : Raso01ManagerCommand {
+    public class SaveJournalIncludedParametersCommand : Raso01ManagerCommand {
         private readonly bool _value;
 
-        public SaveJournaIncludedParametersCommnd(Raso01Skno.Raso01Manager manager, bool value) : base(manager) {
+        public SaveJournalIncludedParametersCommand(Raso01Skno.Raso01Manager manager, bool value) : base(manager) {
             _value = value;
         }
 
