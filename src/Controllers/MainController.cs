@@ -157,7 +157,7 @@ namespace Raso01SknoService.Controllers
             if (MessageBox.Show("Будет произведена отмена последней операции. Продолжить?", "Внимание!", MessageBoxButtons.OKCancel,
                 MessageBoxIcon.Question) != DialogResult.OK)
                 return;
-            var resetLastCommand = new ReseLastCommand(_manager);
+            var resetLastCommand = new ResetLastCommand(_manager);
             try { resetLastCommand.Execute(); } catch (Exception ex) { ShowError(ex.Message); }
         }
 
@@ -167,7 +167,7 @@ namespace Raso01SknoService.Controllers
             if (MessageBox.Show("Будет произведен сброс ОЗУ. Продолжить?", "Внимание!", MessageBoxButtons.OKCancel,
                 MessageBoxIcon.Question) != DialogResult.OK)
                 return;
-            var resetOsuCommand = new ReserOsuCommand(_manager);
+            var resetOsuCommand = new ResetOsuCommand(_manager);
             try { resetOsuCommand.Execute(); } catch (Exception ex) { ShowError(ex.Message); }
         }
     }

@@ -23,7 +23,7 @@ namespace Raso01SknoService.Tests
         [Fact]
         public void Command_WithoutARegisterFails()
         {
-            var command = new ReseLastCommand(null);
+            var command = new ResetLastCommand(null);
             Assert.False(command.CanExecute);
             Assert.Equal("Принтиер не доступен", Assert.Throws<Exception>(() => command.Execute()).Message);
         }

@@ -2,9 +2,9 @@ using Raso01Skno;
 
 namespace Raso01SknoService.Commands
 {
-    public class ReseLastCommand : Raso01ManagerCommand
+    public class ResetLastCommand : Raso01ManagerCommand
     {
-        public ReseLastCommand(Raso01Manager manager) : base(manager)
+        public ResetLastCommand(Raso01Manager manager) : base(manager)
         {
         }
 
