@@ -117,7 +117,7 @@ namespace Raso01SknoService.Controllers
             passwordView.Dispose();
             if (_password != null)
             {
-                var command = new ChekPassword(_manager, _password);
+                var command = new CheckPassword(_manager, _password);
                 try
                 {
                     command.Execute();

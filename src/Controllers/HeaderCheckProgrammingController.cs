@@ -127,7 +127,7 @@ namespace Raso01SknoService.Controllers
 
         private void PrintTestCheck()
         {
-            var command = new PrintTestChekCommand(_manager);
+            var command = new PrintTestCheckCommand(_manager);
             try
             {
                 command.Execute();

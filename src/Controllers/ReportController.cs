@@ -39,10 +39,10 @@ namespace Raso01SknoService.Controllers
             ShowPassword.Dispose();
             if (_password == null)
                 return result;
-            var chekPasswordCommand = new ChekPassword(_manager, _password);
+            var checkPasswordCommand = new CheckPassword(_manager, _password);
                 try
                 {
-                    chekPasswordCommand.Execute();
+                    checkPasswordCommand.Execute();
                 }
                 catch (Exception ex)
                 {
@@ -50,9 +50,9 @@ namespace Raso01SknoService.Controllers
                     return false;
                 }
                 
-                result = chekPasswordCommand.Result;
+                result = checkPasswordCommand.Result;
                 // When the check throws, IsAutorizate keeps its earlier value.
-                IsAutorizate = chekPasswordCommand.Result; 
+                IsAutorizate = checkPasswordCommand.Result; 
             return result;
         }
 

@@ -6,7 +6,7 @@ namespace Raso01SknoService.Commands {
     /// <summary>
     /// Checks a password against the device. Result tells whether it was accepted.
     /// </summary>
-    public class ChekPassword : Raso01ManagerCommand {
+    public class CheckPassword : Raso01ManagerCommand {
         #region Internal Fields
 
         private readonly String _password;
@@ -16,7 +16,7 @@ namespace Raso01SknoService.Commands {
 
         #region Constructors
 
-        public ChekPassword(Raso01Skno.Raso01Manager manager, String password) : base(manager) {
+        public CheckPassword(Raso01Skno.Raso01Manager manager, String password) : base(manager) {
             _password = password;
             // Result stays false until Work succeeds, so reading it before execution reports a
             // rejected password.

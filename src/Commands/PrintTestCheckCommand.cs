@@ -4,8 +4,8 @@ namespace Raso01SknoService.Commands {
     /// <summary>
     /// Prints a test receipt on the device.
     /// </summary>
-    public class PrintTestChekCommand : Raso01ManagerCommand {
-        public PrintTestChekCommand(Raso01Skno.Raso01Manager manager) : base(manager) {}
+    public class PrintTestCheckCommand : Raso01ManagerCommand {
+        public PrintTestCheckCommand(Raso01Skno.Raso01Manager manager) : base(manager) {}
 
         protected override void Work() {
             Manager.PrintTestReceipt();
