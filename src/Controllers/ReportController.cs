@@ -65,20 +65,20 @@ namespace Raso01SknoService.Controllers
             {
                 // The range can be given by date-time or by report number. Each overload picks the
                 // matching command constructor.
-                reportView.DetailFiscalRZeportDateTimeClick += ((from, to) =>
+                reportView.DetailFiscalZReportDateTimeClick += ((from, to) =>
                 {
                     try
                     {
-                        var command = new DetailFiscalRZeportCommand(from, to, _manager);
+                        var command = new DetailFiscalZReportCommand(from, to, _manager);
                         command.Execute();
                     }
                     catch (Exception ex) { ShowError(ex.Message); }
                 });
-                reportView.DetailFiscalRZeportIntClick += ((from, to) =>
+                reportView.DetailFiscalZReportIntClick += ((from, to) =>
                 {
                     try
                     {
-                        var command = new DetailFiscalRZeportCommand(from, to, _manager);
+                        var command = new DetailFiscalZReportCommand(from, to, _manager);
                         command.Execute();
                     }
                     catch (Exception ex) { ShowError(ex.Message); }

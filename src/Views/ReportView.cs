@@ -44,8 +44,8 @@ namespace Raso01SknoService.Views
 
         public event IntDelegate TotalFiscalZReportIntClick;
         public event DateTimeDelegate TotalFiscalZReportDateTimeClick;
-        public event IntDelegate DetailFiscalRZeportIntClick;
-        public event DateTimeDelegate DetailFiscalRZeportDateTimeClick;
+        public event IntDelegate DetailFiscalZReportIntClick;
+        public event DateTimeDelegate DetailFiscalZReportDateTimeClick;
         public event Action<object> PrintXReport;
         public event Action<object> PrintZReport;
         public event Action<object> SaveButtonClick;
@@ -65,9 +65,9 @@ namespace Raso01SknoService.Views
             reportButtons = new[]
             {
                 AddButton("Итоговый по номерам", 12, 42, 155, () => TotalFiscalZReportIntClick?.Invoke((int) fromNumberField.Value, (int) toNumberField.Value)),
-                AddButton("Детальный по номерам", 175, 42, 155, () => DetailFiscalRZeportIntClick?.Invoke((int) fromNumberField.Value, (int) toNumberField.Value)),
+                AddButton("Детальный по номерам", 175, 42, 155, () => DetailFiscalZReportIntClick?.Invoke((int) fromNumberField.Value, (int) toNumberField.Value)),
                 AddButton("Итоговый по датам", 12, 114, 155, () => TotalFiscalZReportDateTimeClick?.Invoke(fromDateField.Value.Date, toDateField.Value.Date)),
-                AddButton("Детальный по датам", 175, 114, 155, () => DetailFiscalRZeportDateTimeClick?.Invoke(fromDateField.Value.Date, toDateField.Value.Date)),
+                AddButton("Детальный по датам", 175, 114, 155, () => DetailFiscalZReportDateTimeClick?.Invoke(fromDateField.Value.Date, toDateField.Value.Date)),
                 AddButton("X-отчёт", 12, 160, 155, () => PrintXReport?.Invoke(this)),
                 AddButton("Z-отчёт", 175, 160, 155, () => PrintZReport?.Invoke(this))
             };

@@ -14,9 +14,9 @@ namespace Raso01SknoService.Views.Interfaces
 
         event DateTimeDelegate TotalFiscalZReportDateTimeClick;
 
-        event IntDelegate DetailFiscalRZeportIntClick;
+        event IntDelegate DetailFiscalZReportIntClick;
 
-        event DateTimeDelegate DetailFiscalRZeportDateTimeClick;
+        event DateTimeDelegate DetailFiscalZReportDateTimeClick;
 
         event Action<object> PrintXReport;
         event Action<object> PrintZReport;

@@ -7,7 +7,7 @@ namespace Raso01SknoService.Commands
     /// Prints a detailed fiscal report over either a date range or a report-number range. _isDate
     /// records which constructor was used.
     /// </summary>
-    public class DetailFiscalRZeportCommand : Raso01ManagerCommand
+    public class DetailFiscalZReportCommand : Raso01ManagerCommand
     {
         private readonly DateTime _finDateTime;
         private readonly int _finishNumber;
@@ -15,14 +15,14 @@ namespace Raso01SknoService.Commands
         private readonly DateTime _startDateTime;
         private readonly int _startNumber;
 
-        public DetailFiscalRZeportCommand(int startNumber, int finishNumber, Raso01Manager manager) : base(manager)
+        public DetailFiscalZReportCommand(int startNumber, int finishNumber, Raso01Manager manager) : base(manager)
         {
             _startNumber = startNumber;
             _finishNumber = finishNumber;
             _isDate = false;
         }
 
-        public DetailFiscalRZeportCommand(DateTime startDateTime, DateTime finDateTime, Raso01Manager manager) :
+        public DetailFiscalZReportCommand(DateTime startDateTime, DateTime finDateTime, Raso01Manager manager) :
             base(manager)
         {
             _startDateTime = startDateTime;
