@@ -56,7 +56,7 @@ namespace Raso01SknoService.Controllers
         {
             get
             {
-                var command = new GetStatinStateCommand(_manager);
+                var command = new GetStationStateCommand(_manager);
                 try
                 {
                     command.Execute();

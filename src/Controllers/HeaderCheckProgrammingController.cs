@@ -108,7 +108,7 @@ namespace Raso01SknoService.Controllers
 
                 if (openFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    var command = new ReadHeaderfromfileCommand(openFileDialog.OpenFile());
+                    var command = new ReadHeaderFromFileCommand(openFileDialog.OpenFile());
                     try
                     {
                         command.Execute();

@@ -62,7 +62,7 @@ namespace Raso01SknoService.Tests
                 .Execute();
             Assert.Equal(new[] {"1;Тел. 222-33-11; 222-33-12", "2;", "3;", "4;", "5;", "6;", "7;", "8;", "9;", "10;До свидания"},
                 File.ReadAllLines(path));
-            var read = new ReadHeaderfromfileCommand(File.OpenRead(path));
+            var read = new ReadHeaderFromFileCommand(File.OpenRead(path));
             read.Execute();
             File.Delete(path);
             Assert.Equal("Тел. 222-33-11; 222-33-12", read.Result.HeaderLine1);

@@ -22,7 +22,7 @@ namespace Raso01SknoService.Commands.SaveCommands {
 
         /// <summary>
         /// The index order written here, 1 to 6 for the header and 7 to 10 for the footer, must
-        /// match the order ReadHeaderfromfileCommand reads back.
+        /// match the order ReadHeaderFromFileCommand reads back.
         /// </summary>
         public void Execute() {
             if (CanExecute) {

@@ -2,7 +2,7 @@ using Raso01Skno;
 
 namespace Raso01SknoService.Commands.SaveCommands {
     /// <summary>
-    /// Writes the one-station flag to the device. The getter counterpart is GetStatinStateCommand.
+    /// Writes the one-station flag to the device. The getter counterpart is GetStationStateCommand.
     /// </summary>
     public class SaveJournalIncludedParametersCommand : Raso01ManagerCommand {
         private readonly bool _value;

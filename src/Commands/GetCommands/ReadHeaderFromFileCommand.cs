@@ -7,10 +7,10 @@ namespace Raso01SknoService.Commands.GetCommands {
     /// Reads header and footer lines from a stream in the format written by
     /// SaveHeaderToFileCommand.
     /// </summary>
-    public class ReadHeaderfromfileCommand : ICommand {
+    public class ReadHeaderFromFileCommand : ICommand {
         private readonly Stream _stream;
 
-        public ReadHeaderfromfileCommand(Stream stream) {
+        public ReadHeaderFromFileCommand(Stream stream) {
             _stream = stream;
         }
 

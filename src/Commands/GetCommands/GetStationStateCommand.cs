@@ -4,8 +4,8 @@ namespace Raso01SknoService.Commands.GetCommands {
     /// <summary>
     /// Reads the one-station flag, which SaveJournalIncludedParametersCommand writes.
     /// </summary>
-    public class GetStatinStateCommand : Raso01ManagerCommand {
-        public GetStatinStateCommand(Raso01Skno.Raso01Manager manager) : base(manager) {
+    public class GetStationStateCommand : Raso01ManagerCommand {
+        public GetStationStateCommand(Raso01Skno.Raso01Manager manager) : base(manager) {
         }
 
         public bool Result { get; private set; }
