@@ -52,7 +52,7 @@ namespace Raso01SknoService.Controllers
         {
             get
             {
-                var command = new TmpCommand(_raso01Manager);
+                var command = new CanSaveDateTimeCommand(_raso01Manager);
                 try
                 {
                     command.Execute();
@@ -63,8 +63,8 @@ namespace Raso01SknoService.Controllers
                     ShowError(ex.Message);
                 }
                 
-                // Whether saving is allowed comes from the device through TmpCommand; on error its
-                // Result is returned unchanged.
+                // Whether saving is allowed comes from the device through CanSaveDateTimeCommand; on
+                // error its Result is returned unchanged.
                 return command.Result;
             }
         }

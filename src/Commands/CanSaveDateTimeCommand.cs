@@ -4,9 +4,9 @@ using Raso01Skno.Enums;
 
 namespace Raso01SknoService.Commands
 {
-    public class TmpCommand : Raso01ManagerCommand
+    public class CanSaveDateTimeCommand : Raso01ManagerCommand
     {
-        public TmpCommand(Raso01Manager raso01Manager) : base(raso01Manager)
+        public CanSaveDateTimeCommand(Raso01Manager raso01Manager) : base(raso01Manager)
         {
             Result = false;
         }
@@ -19,9 +19,9 @@ namespace Raso01SknoService.Commands
         /// </summary>
         protected override void Work()
         {
-            var so = Manager.Status;
-            Result = so.StatusFiscal.ContainsValue(StatusFiscal.Zreport) |
-                     so.StatusFiscal.ContainsValue(StatusFiscal.Session24);
+            var status = Manager.Status;
+            Result = status.StatusFiscal.ContainsValue(StatusFiscal.Zreport) |
+                     status.StatusFiscal.ContainsValue(StatusFiscal.Session24);
         }
     }
 }
