@@ -16,7 +16,7 @@ namespace Raso01SknoService
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            new MainController(new MainView(), new StandartdControllerFactory()).ShowView();
+            new MainController(new MainView(), new StandardControllerFactory()).ShowView();
         }
     }
 }

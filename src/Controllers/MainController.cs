@@ -134,7 +134,7 @@ namespace Raso01SknoService.Controllers
                 else if (keys == Keys.D)
                     result = _controllerFactory.GetTestController();
                 else if (keys == Keys.Z)
-                    result = _controllerFactory.GetFiscaliztionController();
+                    result = _controllerFactory.GetFiscalizationController();
                 else if (keys == Keys.X)
                     result = _controllerFactory.GetAboutController();
                 else if (keys == Keys.C)

@@ -12,7 +12,7 @@ namespace Raso01SknoService.Controllers
     /// Report screen. Each button opens its own device session through a command, and failures only
     /// show the message.
     /// </summary>
-    public class ReportController : AbstractController, IRepotController
+    public class ReportController : AbstractController, IReportController
     {
         private readonly Raso01Manager _manager;
         private string _password;
@@ -21,13 +21,13 @@ namespace Raso01SknoService.Controllers
         {
             _manager = manager;
             _password = "";
-            IsAutorizate = false;
+            IsAuthorized = false;
 
         }
 
         /// <summary>
         /// The result has three states: null when the password dialog was cancelled (Password
-        /// null), false when the check threw, and otherwise the device's answer. IsAutorizate is
+        /// null), false when the check threw, and otherwise the device's answer. IsAuthorized is
         /// updated only on the last path.
         /// </summary>
         public bool? ValidatePassword()
@@ -51,12 +51,12 @@ namespace Raso01SknoService.Controllers
                 }
                 
                 result = checkPasswordCommand.Result;
-                // When the check throws, IsAutorizate keeps its earlier value.
-                IsAutorizate = checkPasswordCommand.Result; 
+                // When the check throws, IsAuthorized keeps its earlier value.
+                IsAuthorized = checkPasswordCommand.Result; 
             return result;
         }
 
-        public bool IsAutorizate { get; set; }
+        public bool IsAuthorized { get; set; }
         public override void InitControllersEvents()
         {
             base.InitControllersEvents();

@@ -17,7 +17,7 @@ namespace Raso01SknoService.Views
         private DateTimePicker fromDateField;
         private DateTimePicker toDateField;
         private Button[] reportButtons;
-        private IRepotController _controller;
+        private IReportController _controller;
 
         public ReportView()
         {
@@ -26,7 +26,7 @@ namespace Raso01SknoService.Views
 
         public void SetController(IController controller)
         {
-            _controller = controller as IRepotController;
+            _controller = controller as IReportController;
         }
 
         public void ShowView()
@@ -39,7 +39,7 @@ namespace Raso01SknoService.Views
             if (_controller.ValidatePassword() == false && string.IsNullOrEmpty(StatusLabel.Text))
                 ShowError("Неверный пароль!");
             foreach (var button in reportButtons)
-                button.Enabled = _controller.IsAutorizate;
+                button.Enabled = _controller.IsAuthorized;
         }
 
         public event IntDelegate TotalFiscalZReportIntClick;

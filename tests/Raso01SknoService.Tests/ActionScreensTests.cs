@@ -136,7 +136,7 @@ namespace Raso01SknoService.Tests
         [Fact]
         public void Fiscalization_ChecksModelAndUnpThenFiscalizesFirstAndRefiscalizesAfter()
         {
-            Open(Factory.GetFiscaliztionController(), Password("000000"), screen =>
+            Open(Factory.GetFiscalizationController(), Password("000000"), screen =>
             {
                 Assert.Contains(screen.Controls.OfType<Label>(), label => label.Text.StartsWith("Заводской номер: 00012345"));
                 Ui.Find<Label>(screen, "Касса не фискализирована");
@@ -164,7 +164,7 @@ namespace Raso01SknoService.Tests
         [Fact]
         public void Fiscalization_ChangesThePasswordOnlyWhenTypedTwiceWithSixCharacters()
         {
-            Open(Factory.GetFiscaliztionController(), Password("000000"), screen =>
+            Open(Factory.GetFiscalizationController(), Password("000000"), screen =>
             {
                 Ui.Field<TextBox>(screen, 4).Text = "12345";
                 Ui.Field<TextBox>(screen, 5).Text = "12346";
@@ -179,13 +179,13 @@ namespace Raso01SknoService.Tests
                 Assert.Equal("Пароль успешно изменен!", Ui.Status(screen));
                 Ui.Click(screen, "Закрыть");
             });
-            Open(Factory.GetFiscaliztionController(), Password("000000"), screen =>
+            Open(Factory.GetFiscalizationController(), Password("000000"), screen =>
             {
                 Assert.Equal("Неверный пароль!", Ui.Status(screen));
                 Assert.False(Ui.Find<Button>(screen, "Фискализировать").Enabled);
                 Ui.Click(screen, "Закрыть");
             });
-            Open(Factory.GetFiscaliztionController(), Password("654321"), screen =>
+            Open(Factory.GetFiscalizationController(), Password("654321"), screen =>
             {
                 Assert.True(Ui.Find<Button>(screen, "Фискализировать").Enabled);
                 Ui.Click(screen, "Закрыть");

@@ -16,7 +16,7 @@ namespace Raso01SknoService.Tests
         private readonly TextWriter _console = Console.Out;
         protected readonly StringWriter Printed = new StringWriter();
         protected readonly Raso01Manager Manager = new Raso01Manager();
-        protected readonly StandartdControllerFactory Factory = new StandartdControllerFactory();
+        protected readonly StandardControllerFactory Factory = new StandardControllerFactory();
 
         protected RegisterTest()
         {

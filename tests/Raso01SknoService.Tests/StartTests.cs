@@ -25,7 +25,7 @@ namespace Raso01SknoService.Tests
 
         private static void StartProgram(params Action<Form>[] steps)
         {
-            Ui.Run(() => new MainController(new MainView(), new StandartdControllerFactory()).ShowView(), steps);
+            Ui.Run(() => new MainController(new MainView(), new StandardControllerFactory()).ShowView(), steps);
         }
 
         private static void Connect(Form settings)
@@ -81,7 +81,7 @@ namespace Raso01SknoService.Tests
         [Fact]
         public void Start_AlertRaisedTwiceStopsAtItsEnd()
         {
-            var controller = new StandartdControllerFactory().GetSettingController();
+            var controller = new StandardControllerFactory().GetSettingController();
             Ui.Run(controller.ShowView, Connect);
             Action<string> raise = name => ((EventHandler) typeof(Raso01Manager)
                 .GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(controller.Raso01Manager))(null, EventArgs.Empty);

@@ -38,12 +38,9 @@ namespace Raso01SknoService.Auxiliary.Interfaces
 
         ISettingCountersController GetSettingCountersController();
 
-        /// <summary>
-        /// Spelled GetFiscaliztionController; implementers must use the same name.
-        /// </summary>
-        IFiscalizationController GetFiscaliztionController();
+        IFiscalizationController GetFiscalizationController();
 
-        IRepotController GetReportController();
+        IReportController GetReportController();
 
         IAboutController GetAboutController();
 

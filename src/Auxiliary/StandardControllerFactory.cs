@@ -11,7 +11,7 @@ namespace Raso01SknoService.Auxiliary
     /// Builds each controller with a fresh view, so every call opens a new window rather than
     /// reusing an old one.
     /// </summary>
-    public class StandartdControllerFactory:IControllerFactory
+    public class StandardControllerFactory:IControllerFactory
     {
         /// <summary>
         /// Stays null until SetManager is called; controllers created before that receive a null
@@ -95,18 +95,16 @@ namespace Raso01SknoService.Auxiliary
         // Счётчики итоги
         public ISettingCountersController GetSettingCountersController()
         {
-            // The counters screen pairs with the SettingCountersViewcs view class, spelled as it
-            // stands.
-            return new SettingCountersController(new SettingCountersViewcs(), _manager);
+            return new SettingCountersController(new SettingCountersView(), _manager);
         }
 
         // ФИСКАЛИЗАЦИЯ 
-        public IFiscalizationController GetFiscaliztionController()
+        public IFiscalizationController GetFiscalizationController()
         {
             return new FiscalizationController(new FiscView(), _manager);
         }
 
-        public IRepotController GetReportController()
+        public IReportController GetReportController()
         {
             return new ReportController(new ReportView(), _manager);
         }

@@ -4,12 +4,12 @@ using Raso01SknoService.Auxiliary;
 namespace Raso01SknoService.Controllers.Interfaces
 {
     /// <summary>
-    /// ValidatePassword returns null, true or false; IsAutorizate records whether authorization has
+    /// ValidatePassword returns null, true or false; IsAuthorized records whether authorization has
     /// been done.
     /// </summary>
-    public interface IRepotController:IController
+    public interface IReportController:IController
     {
-        bool IsAutorizate { get; }
+        bool IsAuthorized { get; }
 
         bool? ValidatePassword();
     }

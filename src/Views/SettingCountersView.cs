@@ -10,7 +10,7 @@ namespace Raso01SknoService.Views
     /// Counter names: tare, put-in and put-out 1-4, credits 1-5 with their additional-credit flags,
     /// and additional counters 1-20.
     /// </summary>
-    public class SettingCountersViewcs : BaseForm, ISettingCountersView
+    public class SettingCountersView : BaseForm, ISettingCountersView
     {
         private TextBox taraAmountNameField;
         private TextBox taraQuantityNameField;
@@ -21,7 +21,7 @@ namespace Raso01SknoService.Views
         private readonly TextBox[] _addCounterNames = new TextBox[20];
         private ISettingCountersController _controller;
 
-        public SettingCountersViewcs()
+        public SettingCountersView()
         {
             InitializeComponent();
         }
