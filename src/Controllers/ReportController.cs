@@ -33,10 +33,10 @@ namespace Raso01SknoService.Controllers
         public bool? ValidatePassword()
         {
             bool? result = null;
-            var ShowPassword = new PasswordView();
-            ShowPassword.ShowDialog();
-            _password = ShowPassword.Password;
-            ShowPassword.Dispose();
+            var passwordView = new PasswordView();
+            passwordView.ShowDialog();
+            _password = passwordView.Password;
+            passwordView.Dispose();
             if (_password == null)
                 return result;
             var checkPasswordCommand = new CheckPassword(_manager, _password);

@@ -43,7 +43,7 @@ namespace Raso01SknoService.Controllers
 
         protected override bool Save()
         {
-            var varSended = false;
+            var sended = false;
             // The argument order here (shift, empty lines, cut place, compression, length) must
             // match the SavePrinterParams constructor. Compression comes before length, unlike the
             // read order above.
@@ -52,11 +52,11 @@ namespace Raso01SknoService.Controllers
             try
             {
                 command.Execute();
-                varSended = true;
+                sended = true;
             }
             catch (Exception ex)
             { ShowError(ex.Message); }
-            return varSended;
+            return sended;
         }
     }
 }

@@ -14,12 +14,12 @@ namespace Raso01SknoService.Commands.GetCommands {
         protected override void Work() {
             // Example: "AB-0123" becomes "0123". Digits are appended one at a time to Result,
             // which starts as an empty string.
-            string serv = Manager.SerialNumber;
-            for (int i = 0; i < serv.Length; i++) {
+            string serialNumber = Manager.SerialNumber;
+            for (int i = 0; i < serialNumber.Length; i++) {
                 // char.IsDigit also accepts Unicode decimal digits from other scripts, not only
                 // the characters 0 to 9.
-                if (char.IsDigit(serv[i]))
-                    Result += serv[i];
+                if (char.IsDigit(serialNumber[i]))
+                    Result += serialNumber[i];
             }
         }
     }
