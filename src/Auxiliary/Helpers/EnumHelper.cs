@@ -8,31 +8,31 @@ namespace Raso01SknoService.Auxiliary.Helpers
     /// </summary>
     public static class EnumHelper
     {
-        public static bool ContainsValue(this OperatingParameter parameter, OperatingParameter parameter1)
+        public static bool ContainsValue(this OperatingParameter parameter, OperatingParameter flag)
         {
             // For example, AllOff matches only AllOff; any other flag matches when all of its bits
             // are set in the first argument.
-            return parameter1 == OperatingParameter.AllOff ? parameter == OperatingParameter.AllOff : (parameter & parameter1) == parameter1;
+            return flag == OperatingParameter.AllOff ? parameter == OperatingParameter.AllOff : (parameter & flag) == flag;
         }
-        public static bool ContainsValue(this PeripheryParameter parameter, PeripheryParameter parameter1)
+        public static bool ContainsValue(this PeripheryParameter parameter, PeripheryParameter flag)
         {
-            return parameter1 == PeripheryParameter.NoDevice ? parameter == PeripheryParameter.NoDevice : (parameter & parameter1) == parameter1;
+            return flag == PeripheryParameter.NoDevice ? parameter == PeripheryParameter.NoDevice : (parameter & flag) == flag;
         }
-        public static bool ContainsValue(this OthersParameters parameter, OthersParameters parameter1)
+        public static bool ContainsValue(this OthersParameters parameter, OthersParameters flag)
         {
-            return parameter1 == OthersParameters.OtherParametersNoDevice ? parameter == OthersParameters.OtherParametersNoDevice : (parameter & parameter1) == parameter1;
+            return flag == OthersParameters.OtherParametersNoDevice ? parameter == OthersParameters.OtherParametersNoDevice : (parameter & flag) == flag;
         }
-        public static bool ContainsValue(this StatusFiscal parameter, StatusFiscal parameter1)
+        public static bool ContainsValue(this StatusFiscal parameter, StatusFiscal flag)
         {
-            return parameter1 == StatusFiscal.FiscalStatusNotFiscal ? parameter == StatusFiscal.FiscalStatusNotFiscal : (parameter & parameter1) == parameter1;
+            return flag == StatusFiscal.FiscalStatusNotFiscal ? parameter == StatusFiscal.FiscalStatusNotFiscal : (parameter & flag) == flag;
         }
-        public static bool ContainsValue(this CreditPaymentAdditional parameter, CreditPaymentAdditional parameter1)
+        public static bool ContainsValue(this CreditPaymentAdditional parameter, CreditPaymentAdditional flag)
         {
-            return parameter1 == CreditPaymentAdditional.None ? parameter == CreditPaymentAdditional.None : (parameter & parameter1) == parameter1;
+            return flag == CreditPaymentAdditional.None ? parameter == CreditPaymentAdditional.None : (parameter & flag) == flag;
         }
-        public static bool ContainsValue(this TaxOptions parameter, TaxOptions parameter1)
+        public static bool ContainsValue(this TaxOptions parameter, TaxOptions flag)
         {
-            return parameter1 == TaxOptions.None ? parameter == TaxOptions.None : (parameter & parameter1) == parameter1;
+            return flag == TaxOptions.None ? parameter == TaxOptions.None : (parameter & flag) == flag;
         }
     }
 }
