@@ -1,5 +1,6 @@
 using System;
 using Raso01Skno;
+using Raso01Skno.Enums;
 using Raso01SknoService.Commands;
 using Raso01SknoService.Commands.GetCommands;
 using Raso01SknoService.Controllers.Interfaces;
@@ -80,10 +81,9 @@ namespace Raso01SknoService.Controllers
             {
                 ShowError(ex.Message);
             }
-            // Bit 5 (value 32) of the status word decides the state: the device counts as
-            // fiscalized only while that bit is clear. Example: status 0x24 has bit 32 set, so
-            // this returns false.
-            return ((int)command.Result & 32) == 0;
+            // The Journal flag of the fiscal status decides the state: the device counts as
+            // fiscalized only while that flag is clear.
+            return (command.Result & StatusFiscal.Journal) == 0;
         }
         }
 
