@@ -34,7 +34,7 @@ namespace Raso01SknoService.Controllers
         /// </summary>
         private void TestAll()
         {
-            OnTestStarted?.Invoke(string.Format("Запущены все тесты"));
+            OnTestStarted?.Invoke("Запущены все тесты");
             new Action<object>(o =>
             {
                 var command = new TestAllCommand(_raso01Manager);
@@ -44,7 +44,7 @@ namespace Raso01SknoService.Controllers
             {
                 // Raised after the test whether it failed or not. It has no null check, so a
                 // subscriber must be attached before the test starts.
-                OnTestEnd.Invoke(string.Format("Все тесты"));
+                OnTestEnd.Invoke("Все тесты");
             }, null);
         }
 
