@@ -26,7 +26,7 @@ namespace Raso01SknoService.Auxiliary
             {
                 // A malformed file throws InvalidOperationException from the serializer; nothing
                 // here catches it.
-                settingModel = (SettingModel)(formatter.Deserialize(fs));
+                settingModel = (SettingModel) formatter.Deserialize(fs);
             }
             return settingModel;
         }

@@ -31,35 +31,35 @@ namespace Raso01SknoService.Commands.GetCommands {
                     // Lines are taken by position rather than by the number before the semicolon,
                     // so the file must list them in order 1 to 10.
                     string line;
-                    if (((line = sr.ReadLine()) != null)) {
+                    if ((line = sr.ReadLine()) != null) {
                         // Only the leading index is taken off; a line without it stays whole.
                         Result.HeaderLine1 = Regex.Replace(line, "^1;", "");
                     }
-                    if (((line = sr.ReadLine()) != null)) {
+                    if ((line = sr.ReadLine()) != null) {
                         Result.HeaderLine2 = Regex.Replace(line, "^2;", "");
                     }
-                    if (((line = sr.ReadLine()) != null)) {
+                    if ((line = sr.ReadLine()) != null) {
                         Result.HeaderLine3 = Regex.Replace(line, "^3;", "");
                     }
-                    if (((line = sr.ReadLine()) != null)) {
+                    if ((line = sr.ReadLine()) != null) {
                         Result.HeaderLine4 = Regex.Replace(line, "^4;", "");
                     }
-                    if (((line = sr.ReadLine()) != null)) {
+                    if ((line = sr.ReadLine()) != null) {
                         Result.HeaderLine5 = Regex.Replace(line, "^5;", "");
                     }
-                    if (((line = sr.ReadLine()) != null)) {
+                    if ((line = sr.ReadLine()) != null) {
                         Result.HeaderLine6 = Regex.Replace(line, "^6;", "");
                     }
-                    if (((line = sr.ReadLine()) != null)) {
+                    if ((line = sr.ReadLine()) != null) {
                         Result.FooterLine1 = Regex.Replace(line, "^7;", "");
                     }
-                    if (((line = sr.ReadLine()) != null)) {
+                    if ((line = sr.ReadLine()) != null) {
                         Result.FooterLine2 = Regex.Replace(line, "^8;", "");
                     }
-                    if (((line = sr.ReadLine()) != null)) {
+                    if ((line = sr.ReadLine()) != null) {
                         Result.FooterLine3 = Regex.Replace(line, "^9;", "");
                     }
-                    if (((line = sr.ReadLine()) != null)) {
+                    if ((line = sr.ReadLine()) != null) {
                         Result.FooterLine4 = Regex.Replace(line, "^10;", "");
                     }
                 }
