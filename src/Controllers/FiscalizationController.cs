@@ -174,9 +174,8 @@ namespace Raso01SknoService.Controllers
 
         private void ChangePassword()
         {
-            // GetOldPassword serves here as the confirmation field: both entries must be equal
-            // before the length check.
-            if (FiscView.GetNewPassword()!=FiscView.GetOldPassword())
+            // The new password and its repeat must be equal before the length check.
+            if (FiscView.GetNewPassword()!=FiscView.GetRepeatPassword())
             {
                 View.ShowError("Пароли не совпадают!");
                 return;

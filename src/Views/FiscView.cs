@@ -86,7 +86,7 @@ namespace Raso01SknoService.Views
         /// <summary>
         /// The repeated new password.
         /// </summary>
-        public string GetOldPassword()
+        public string GetRepeatPassword()
         {
             return repeatPasswordField.Text;
         }

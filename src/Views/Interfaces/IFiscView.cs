@@ -19,7 +19,7 @@ namespace Raso01SknoService.Views.Interfaces
         string GetSkkoRegNumber();
         string GetSknoNumber();
 
-        string GetOldPassword();
+        string GetRepeatPassword();
         string GetNewPassword();
     }
 }
